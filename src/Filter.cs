@@ -74,10 +74,9 @@ namespace WFP
         {
             get
             {
-                // The |= also stores the boot-time flag in __Flags. After one read with IsBootTime
-                // true, clearing IsBootTime no longer removes the flag; only assigning Flags does.
+                // The boot-time flag is added while IsBootTime is true; __Flags is left as it was.
                 if (IsBootTime)
-                    return __Flags |= FWPM_FILTER_FLAGS.FWPM_FILTER_FLAG_BOOTTIME;
+                    return __Flags | FWPM_FILTER_FLAGS.FWPM_FILTER_FLAG_BOOTTIME;
 
                 return __Flags;
             }

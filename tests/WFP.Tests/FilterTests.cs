@@ -19,6 +19,17 @@ namespace WFP.Tests
         }
 
         [Fact]
+        public void FlagsCarryBootTimeOnlyWhileIsBootTime()
+        {
+            var filter = new Filter(Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid());
+
+            filter.IsBootTime = true;
+            Assert.Equal(FWPM_FILTER_FLAGS.FWPM_FILTER_FLAG_BOOTTIME, filter.Flags);
+            filter.IsBootTime = false;
+            Assert.Equal(FWPM_FILTER_FLAGS.FWPM_FILTER_FLAG_NONE, filter.Flags);
+        }
+
+        [Fact]
         public void AppliesEachConditionAtItsIndexInTheNativeStructure()
         {
             var filter = new Filter(Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), 5);
